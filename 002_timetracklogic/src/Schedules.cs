@@ -509,7 +509,7 @@ namespace time.track.logic
             var endOfDay = SharedUtils.GetEndDay(startOfDay);
 
             //verificar o dia que tem o movimento
-            if (CheckAndInitializeSchedule(movementDate, ref startOfDay, ref endOfDay))
+            if (CheckAndInitializeSchedule(movementDate, movementDate, ref startOfDay, ref endOfDay))
             {
                 return;
             }
@@ -518,31 +518,32 @@ namespace time.track.logic
             if (movementDate > endOfDay || movementDate < startOfDay)
             {
                 var dayToCheck = movementDate > endOfDay ? movementDate.AddDays(1) : movementDate.AddDays(-1);
-                CheckAndInitializeSchedule(dayToCheck, ref startOfDay, ref endOfDay);
+                CheckAndInitializeSchedule(dayToCheck, movementDate, ref startOfDay, ref endOfDay);
             }
             else
             {
                 var dayBefore = movementDate.AddDays(-1);
                 var dayAfter = movementDate.AddDays(1);
-                if (CheckAndInitializeSchedule(dayBefore, ref startOfDay, ref endOfDay))
+                if (CheckAndInitializeSchedule(dayBefore, movementDate, ref startOfDay, ref endOfDay))
                 {
                     return;
                 }
 
-                CheckAndInitializeSchedule(dayAfter, ref startOfDay, ref endOfDay);
+                CheckAndInitializeSchedule(dayAfter, movementDate, ref startOfDay, ref endOfDay);
             }
         }
 
         /// <summary>
         /// The start and end of the day are updated even when the check fails, so the caller can
         /// tell which side the movement fell on. Only a match binds the schedule, and its neighbour
-        /// days are skipped.
+        /// days are skipped. The schedule of <paramref name="day"/> is looked up, and the movement
+        /// instant itself must fall inside its span.
         /// </summary>
-        private bool CheckAndInitializeSchedule(DateTime movementDate, ref DateTime startOfDay, ref DateTime endOfDay)
+        private bool CheckAndInitializeSchedule(DateTime day, DateTime movementDate, ref DateTime startOfDay, ref DateTime endOfDay)
         {
             DataTable dtSchedule;
             bool changedSchedule, schoolSchedule;
-            if (HasEmployeeSchedule(IdEmployees, movementDate, out dtSchedule, out changedSchedule, out schoolSchedule))
+            if (HasEmployeeSchedule(IdEmployees, day, out dtSchedule, out changedSchedule, out schoolSchedule))
             {
                 startOfDay = Convert.ToDateTime(dtSchedule.Rows[0]["startOfDay"]);
                 endOfDay = Convert.ToDateTime(dtSchedule.Rows[0]["endOfDay"]);
@@ -553,6 +554,7 @@ namespace time.track.logic
                     SchoolSchedule = schoolSchedule;
                     EmployeeHasSchedule = true;
                     BindClassVariables(dtSchedule.Rows[0]);
+                    Date = day.Date;
                     BindDate(true, true, null);
                     return true;
                 }
