@@ -104,3 +104,17 @@ CREATE TABLE employeesSchoolSchedulesScales (
     endDate date,
     PRIMARY KEY (idEmployees, idSchoolSchedulesScales, startDate)
 );
+
+-- the configuration: one value per member of ParametersDto, as invariant text
+CREATE TABLE parameters (
+    name varchar(100) PRIMARY KEY,
+    value text
+);
+
+-- pictures of the employees; the company's is under the all-nines id
+CREATE TABLE pictures (
+    idEmployees varchar(36) NOT NULL,
+    fileName varchar(100) NOT NULL,
+    picture bytea NOT NULL,
+    PRIMARY KEY (idEmployees, fileName)
+);

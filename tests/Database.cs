@@ -22,14 +22,17 @@ namespace time.track.tests
             return logic;
         }
 
-        public static void Execute(string sql, params object[] values)
+        /// <summary>
+        /// Runs the statement with the values as @p0, @p1...; the first column of its first row.
+        /// </summary>
+        public static object Execute(string sql, params object[] values)
         {
             using (var connection = new NpgsqlConnection(ConnectionString))
             using (var command = new NpgsqlCommand(sql, connection))
             {
                 for (var i = 0; i < values.Length; i++) command.Parameters.AddWithValue("p" + i, values[i]);
                 connection.Open();
-                command.ExecuteNonQuery();
+                return command.ExecuteScalar();
             }
         }
 

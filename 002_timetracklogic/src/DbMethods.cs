@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using Npgsql;
 
@@ -79,6 +80,55 @@ namespace time.track.logic
         public DataTable GetAllBreaks()
         {
             return GetDataTable("SELECT * FROM breaks ORDER BY exitHour");
+        }
+
+        public DataTable GetParameters()
+        {
+            return GetDataTable("SELECT name, value FROM parameters");
+        }
+
+        /// <summary>
+        /// Stores each value under its name in one transaction, replacing what was stored.
+        /// </summary>
+        public void SaveParameters(IDictionary<string, string> values)
+        {
+            using (var connection = new NpgsqlConnection(_connectionString))
+            {
+                connection.Open();
+                using (var transaction = connection.BeginTransaction())
+                {
+                    foreach (var value in values)
+                    {
+                        Execute(connection, "INSERT INTO parameters (name, value) VALUES (@name, @value) " +
+                                            "ON CONFLICT (name) DO UPDATE SET value = EXCLUDED.value",
+                            new NpgsqlParameter("name", value.Key), new NpgsqlParameter("value", (object)value.Value ?? DBNull.Value));
+                    }
+                    transaction.Commit();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Stores the picture under that id and file name, replacing one stored before.
+        /// </summary>
+        public void saveEmployeeProfilePicture(byte[] picture, string fileName, string idEmployees)
+        {
+            using (var connection = new NpgsqlConnection(_connectionString))
+            {
+                connection.Open();
+                Execute(connection, "INSERT INTO pictures (idEmployees, fileName, picture) VALUES (@idEmployees, @fileName, @picture) " +
+                                    "ON CONFLICT (idEmployees, fileName) DO UPDATE SET picture = EXCLUDED.picture",
+                    new NpgsqlParameter("idEmployees", idEmployees), new NpgsqlParameter("fileName", fileName), new NpgsqlParameter("picture", picture));
+            }
+        }
+
+        private static void Execute(NpgsqlConnection connection, string sql, params NpgsqlParameter[] parameters)
+        {
+            using (var command = new NpgsqlCommand(sql, connection))
+            {
+                command.Parameters.AddRange(parameters);
+                command.ExecuteNonQuery();
+            }
         }
 
         private DataTable GetDataTable(string sql, params NpgsqlParameter[] parameters)
