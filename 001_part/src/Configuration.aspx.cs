@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.Web;
 using System.Web.UI;
@@ -16,6 +17,21 @@ using time.track.utils;
 
 public partial class Configurations_Configuration : BasePage
 {
+    // The company picture chosen in the upload control, when one came with this request.
+    private Bitmap companyPhoto;
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (FileUploadCompanyPhoto.HasFile) companyPhoto = new Bitmap(FileUploadCompanyPhoto.FileContent);
+        if (IsPostBack) return;
+
+        // The choices of the two combo boxes; none is selected until the user picks one.
+        foreach (DataRow dr in TimeTrackLogic.Logic.Parameters.AllAuxTab.Schedules.Rows)
+            ASPxComboBoxDefaultSchedule.Items.Add(new ListItem(dr["name"].ToString(), dr["idSchedules"].ToString()));
+        foreach (var timeZone in TimeZoneInfo.GetSystemTimeZones())
+            ASPxComboBoxGmtTime.Items.Add(new ListItem(timeZone.DisplayName, timeZone.Id));
+    }
+
     /// <summary>
     /// This handler saves the company details and every attendance rule from the page controls in
     /// one pass. It then reloads the parameters and reapplies the cloud sync flag. Any conversion
