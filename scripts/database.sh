@@ -5,7 +5,7 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 read -r version cluster _ < <(pg_lsclusters --no-header)
-pg_ctlcluster "$version" "$cluster" start 2>/dev/null || true   # already running is fine
+pg_ctlcluster "$version" "$cluster" start > /dev/null 2>&1 || true   # already running is fine
 until pg_isready -q -h 127.0.0.1; do sleep 1; done
 
 sql() { su postgres -c "psql -v ON_ERROR_STOP=1 -qtAc \"$1\""; }

@@ -7,7 +7,7 @@ using time.track.logic.Dtos;
 namespace time.track.logic
 {
     /// <summary>
-    /// Tables read once by Logic.LoadParameters and kept in memory.
+    /// Tables read by Logic.LoadParameters and kept in memory until the next load.
     /// </summary>
     public class AllAuxTab
     {
