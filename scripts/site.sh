@@ -22,7 +22,9 @@ start)
     exit 1;;
 stop)
     for pid in "$run"/*.pid; do
-        [ -e "$pid" ] && kill "$(cat "$pid")" 2>/dev/null; rm -f "$pid"
+        [ -e "$pid" ] || continue
+        kill "$(cat "$pid")" 2>/dev/null || true   # already gone is fine
+        rm -f "$pid"
     done;;
 *)
     echo "usage: $0 start|stop" >&2
