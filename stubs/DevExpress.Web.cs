@@ -1,6 +1,7 @@
 // Stand-in for the DevExpress.Web editors of the configuration page: DevExpress is not served by
 // any registry here. Each editor is the System.Web control it is built on, with only the members
-// the page calls added.
+// the page calls added. The number, time and date editors are plain text inputs: Mono renders a
+// TextBox in the Number, Time or Date mode with no value, so a browser would post it back empty.
 using System;
 using System.Globalization;
 using System.Web.UI.WebControls;
@@ -28,11 +29,6 @@ namespace DevExpress.Web
     /// </summary>
     public class ASPxSpinEdit : TextBox
     {
-        public ASPxSpinEdit()
-        {
-            TextMode = TextBoxMode.Number;
-        }
-
         public object Value
         {
             get { return decimal.TryParse(Text, NumberStyles.Number, CultureInfo.InvariantCulture, out var value) ? (object)value : null; }
@@ -44,11 +40,6 @@ namespace DevExpress.Web
     /// </summary>
     public class ASPxTimeEdit : TextBox
     {
-        public ASPxTimeEdit()
-        {
-            TextMode = TextBoxMode.Time;
-        }
-
         public DateTime DateTime
         {
             get { return Parse(Text); }
@@ -65,11 +56,6 @@ namespace DevExpress.Web
     /// </summary>
     public class ASPxDateEdit : TextBox
     {
-        public ASPxDateEdit()
-        {
-            TextMode = TextBoxMode.Date;
-        }
-
         public DateTime Date
         {
             get { return ASPxTimeEdit.Parse(Text); }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Text.RegularExpressions;
@@ -21,19 +22,41 @@ namespace time.track.tests
         private static readonly HttpClient Client = new HttpClient();
 
         /// <summary>
-        /// Gets the page, then posts its hidden fields, the given fields and picture, and the Save
-        /// button; the response's text.
+        /// Gets the page, then posts what a browser posts: every field as the page rendered it (text,
+        /// hidden and checked inputs, text areas, selected options, a drop-down's first when none
+        /// is), changed by the given fields, the picture and the Save button; the response's text.
         /// </summary>
-        private static string Save(Dictionary<string, string> fields, byte[] picture = null)
+        private static string Save(Dictionary<string, string> changes, byte[] picture = null)
         {
             var page = Client.GetStringAsync(Address).Result;
-            var form = new MultipartFormDataContent();
-            foreach (Match hidden in Regex.Matches(page, "<input type=\"hidden\" name=\"(\\w+)\" id=\"\\w+\" value=\"([^\"]*)\""))
-                fields[hidden.Groups[1].Value] = WebUtility.HtmlDecode(hidden.Groups[2].Value);
+            var fields = new Dictionary<string, string>();
+            foreach (Match input in Regex.Matches(page, "<input [^>]*>"))
+            {
+                var type = Attribute(input.Value, "type") ?? "text";
+                if (type == "text" || type == "hidden" || type == "checkbox" && Attribute(input.Value, "checked") != null)
+                    fields[Attribute(input.Value, "name")] = Attribute(input.Value, "value") ?? (type == "checkbox" ? "on" : "");
+            }
+            foreach (Match area in Regex.Matches(page, "<textarea name=\"(\\w+)\"[^>]*>\\r?\\n?([^<]*)</textarea>"))
+                fields[area.Groups[1].Value] = WebUtility.HtmlDecode(area.Groups[2].Value);
+            foreach (Match select in Regex.Matches(page, "<select name=\"(\\w+)\" size=\"(\\d+)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
+            {
+                var options = Regex.Matches(select.Groups[3].Value, "<option (selected=\"selected\" )?value=\"([^\"]*)\"");
+                var chosen = options.Cast<Match>().FirstOrDefault(option => option.Groups[1].Success);
+                if (chosen == null && select.Groups[2].Value == "1" && options.Count > 0) chosen = options[0];
+                if (chosen != null) fields[select.Groups[1].Value] = WebUtility.HtmlDecode(chosen.Groups[2].Value);
+            }
+            foreach (var change in changes) fields[change.Key] = change.Value;
             fields["ButtonSave"] = "Save";
+            var form = new MultipartFormDataContent();
             foreach (var field in fields) form.Add(new StringContent(field.Value), "\"" + field.Key + "\"");
             if (picture != null) form.Add(new ByteArrayContent(picture), "\"FileUploadCompanyPhoto\"", "\"logo.png\"");
             return Client.PostAsync(Address, form).Result.Content.ReadAsStringAsync().Result;
+        }
+
+        private static string Attribute(string tag, string name)
+        {
+            var match = Regex.Match(tag, " " + name + "=\"([^\"]*)\"");
+            return match.Success ? WebUtility.HtmlDecode(match.Groups[1].Value) : null;
         }
 
         [Fact]
@@ -48,7 +71,8 @@ namespace time.track.tests
                 ["ASPxSpinEditMaxLate"] = "7",
                 ["ASPxTimeEditStartNightExtraHours"] = "22:00",
                 ["ASPxDateEditdateOfNextProofOfLife"] = "2027-01-31",
-                ["ASPxComboBoxGmtTime"] = "Europe/Lisbon"
+                ["ASPxComboBoxGmtTime"] = "Europe/Lisbon",
+                ["ASPxComboBoxCorFeriados"] = "Red"
             });
 
             Assert.Contains(Resx.DataSavedSuccessfully, response);
@@ -62,6 +86,9 @@ namespace time.track.tests
             Assert.Equal(new DateTime(2027, 1, 31), saved.DateOfNextProofOfLife);
             Assert.Equal("Europe/Lisbon", saved.GmtTime);
             Assert.Equal("", saved.DefaultSchedule);
+            Assert.Equal(ColorTranslator.ToHtml(Color.Red), saved.HolidaysBackColor);
+            // not chosen: the markup's colour
+            Assert.Equal("Black", saved.HolidaysTextColor);
         }
 
         [Fact]

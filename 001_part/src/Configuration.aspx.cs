@@ -23,6 +23,16 @@ public partial class Configurations_Configuration : BasePage
     protected void Page_Load(object sender, EventArgs e)
     {
         if (FileUploadCompanyPhoto.HasFile) companyPhoto = new Bitmap(FileUploadCompanyPhoto.FileContent);
+
+        // The colour boxes offer a few named colours, the markup's own one selected; on a post the
+        // chosen colour becomes the box's BackColor, which ButtonSave_Click stores.
+        foreach (var box in new[] { ASPxComboBoxColor, ASPxComboBoxTextColor, ASPxComboBoxCorFeriados, ASPxComboBoxTextoFeriados,
+                     ASPxComboBoxExceptionsBackColor, ASPxComboBoxExceptionsTextColor, ASPxComboBoxApprovalsBackColor, ASPxComboBoxApprovalsTextColor })
+            if (!IsPostBack)
+                foreach (var color in new[] { "White", "Black", "Gray", "Red", "Orange", "Yellow", "Green", "Blue" })
+                    box.Items.Add(new ListItem(color) { Selected = color == box.BackColor.Name });
+            else if (box.SelectedItem != null)
+                box.BackColor = Color.FromName(box.SelectedItem.Value);
         if (IsPostBack) return;
 
         // The choices of the two combo boxes; none is selected until the user picks one.
