@@ -128,6 +128,13 @@ namespace time.track.tests
                 Assert.Equal(Day.AddHours(-18), schedule.StartOfDay);
                 Assert.Equal(Day.AddHours(5), schedule.ExitHourDate);
             }
+
+            // no schedule of the employee's own: the class schedule of the movement's day
+            var withClass = NewId();
+            ClassScale(withClass);
+            var school = new Schedules(logic, withClass, Day.AddHours(11), false, false, false, true);
+            Assert.True(school.SchoolSchedule);
+            Assert.Equal("08:00 - 15:30", school.GetStartStopSchedule());
         }
 
         [Fact]

@@ -604,7 +604,9 @@ namespace time.track.logic
 
                 if (dtEmployeeSchoolSchedule != null && dtEmployeeSchoolSchedule.Rows.Count > 0)
                 {
-                    return LoadSchoolSchedule(date, dtEmployeeSchoolSchedule, out schoolSchedule, out dtSchedule);
+                    var hasSchoolSchedule = LoadSchoolSchedule(date, dtEmployeeSchoolSchedule, out schoolSchedule, out dtSchedule);
+                    dtSchedule = AddColumnsStartAndEndOfDay(dtSchedule, date);
+                    return hasSchoolSchedule;
                 }
             }
             catch (Exception ex)
