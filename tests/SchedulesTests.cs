@@ -135,6 +135,9 @@ namespace time.track.tests
             var school = new Schedules(logic, withClass, Day.AddHours(11), false, false, false, true);
             Assert.True(school.SchoolSchedule);
             Assert.Equal("08:00 - 15:30", school.GetStartStopSchedule());
+            // the day's span and hours do not move with the movement's time
+            Assert.Equal(Day, school.StartOfDay);
+            Assert.Equal(Day.AddHours(8), school.EntryHourDate);
         }
 
         [Fact]

@@ -1054,7 +1054,7 @@ namespace time.track.logic
                                         0,
                                         false,
                                         date.Date,
-                                        date.ToString("yyyy-MM-dd HH:mm:ss"),
+                                        date.Date.ToString("yyyy-MM-dd HH:mm:ss"),
                                         false,
                                         0,
                                         0,
