@@ -110,7 +110,7 @@ namespace time.track.tests
         }
 
         [Fact]
-        public void MovementInstant_BelongsToTheDayBeforeWhoseSpanHoldsIt()
+        public void MovementInstant_BelongsToTheNeighbourDayWhoseSpanHoldsIt()
         {
             var logic = NewLogic();
             var night = Schedule("22:00", "05:00", "06:00");
@@ -128,6 +128,15 @@ namespace time.track.tests
                 Assert.Equal(Day.AddHours(-18), schedule.StartOfDay);
                 Assert.Equal(Day.AddHours(5), schedule.ExitHourDate);
             }
+
+            // every day's span starts at 22:00 the evening before, so 23:00 belongs to the day after
+            var evening = Schedule("23:00", "07:00", "22:00", startPreviousDay: true);
+            var withEveningDays = NewId();
+            EmployeeSchedule(withEveningDays, Day, evening);
+            EmployeeSchedule(withEveningDays, Day.AddDays(1), evening);
+            var dayAfter = new Schedules(logic, withEveningDays, Day.AddHours(23), false, false, false, true);
+            Assert.Equal(Day.AddDays(1), dayAfter.Date);
+            Assert.Equal(Day.AddHours(23), dayAfter.EntryHourDate);
 
             // no schedule of the employee's own: the class schedule of the movement's day
             var withClass = NewId();
