@@ -1,6 +1,6 @@
 #!/bin/bash
 # Starts PostgreSQL (as root) and makes the project's database, timetrack, owned by the role
-# timetrack (password timetrack), from 002_timetracklogic/schema.sql when it is missing.
+# timetrack (password timetrack), from TimeTrackLogic/schema.sql when it is missing.
 # With --recreate the database is dropped and made again first.
 set -euo pipefail
 cd "$(dirname "$0")/.."
@@ -16,5 +16,5 @@ if [ "${1:-}" = "--recreate" ]; then
 fi
 if [ -z "$(sql "SELECT 1 FROM pg_database WHERE datname = 'timetrack'")" ]; then
     sql "CREATE DATABASE timetrack OWNER timetrack"
-    PGPASSWORD=timetrack psql -v ON_ERROR_STOP=1 -q -h 127.0.0.1 -U timetrack -d timetrack -f 002_timetracklogic/schema.sql
+    PGPASSWORD=timetrack psql -v ON_ERROR_STOP=1 -q -h 127.0.0.1 -U timetrack -d timetrack -f TimeTrackLogic/schema.sql
 fi

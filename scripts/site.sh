@@ -1,6 +1,6 @@
 #!/bin/bash
 # "start": starts PostgreSQL, makes the database when it is missing, and serves the site built
-# into 001_part/src (after dotnet build) with fastcgi-mono-server4 behind nginx; prints the
+# into TimeTrackPortal/src (after dotnet build) with fastcgi-mono-server4 behind nginx; prints the
 # page's address once it answers. "stop": stops the two servers that "start" started.
 set -euo pipefail
 cd "$(dirname "$0")/.."
@@ -10,9 +10,9 @@ case "${1:-}" in
 start)
     scripts/database.sh
     mkdir -p "$run"
-    fastcgi-mono-server4 /applications=/:"$PWD/001_part/src" /socket=tcp:127.0.0.1:9000 > "$run/fastcgi.log" 2>&1 &
+    fastcgi-mono-server4 /applications=/:"$PWD/TimeTrackPortal/src" /socket=tcp:127.0.0.1:9000 > "$run/fastcgi.log" 2>&1 &
     echo $! > "$run/fastcgi.pid"
-    nginx -p "$PWD/001_part/" -c nginx.conf
+    nginx -p "$PWD/TimeTrackPortal/" -c nginx.conf
     # the first request compiles the page
     for _ in $(seq 120); do
         curl -sf -o /dev/null "$address" && { echo "$address"; exit 0; }
